@@ -1,0 +1,10 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Boundary {
+	/// <summary>
+	/// Both corners default to zero, which gives an empty range until they are set.
+	/// </summary>
+	public Vector2 min = Vector2.zero;
+	public Vector2 max = Vector2.zero;
+}

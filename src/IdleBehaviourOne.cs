@@ -1,0 +1,17 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Both methods are empty, so this component does nothing each frame.
+/// </summary>
+[Serializable]
+public class IdleBehaviourOne : MonoBehaviour
+{
+	public void Start()
+	{
+	}
+
+	public void Update()
+	{
+	}
+}

@@ -1,0 +1,47 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Tombol : MonoBehaviour
+{
+	
+	
+	 public Transform busahPrefab;
+	
+   public Transform Bublespawn;
+    public GameObject PrefabPeluru;
+    public Transform PrefabFORCE;
+     public Transform FORCEspawn;
+     public string OBJname ="Tombol";
+     public Camera ViewCamera;
+     
+	public virtual void Update ()
+	{
+		 // Only taps that hit a collider tagged OBJname through ViewCamera will fire.
+		 if (Input.GetMouseButtonDown (0)){
+		
+		RaycastHit hit;
+               if (Physics.Raycast (ViewCamera.ScreenPointToRay(Input.mousePosition),out hit))
+               {
+               
+               if (hit.collider.tag==OBJname)
+               {
+		
+		GameObject instance;
+		instance = (GameObject)Instantiate(PrefabPeluru,Bublespawn.transform.position, Quaternion.identity); 
+		
+		Transform spawnEffect;
+		spawnEffect = (Transform)Instantiate(PrefabFORCE,FORCEspawn.transform.position, Quaternion.identity);
+		// The force multiplier is a double literal, so the product becomes a double, which does
+		// not convert implicitly to the float vector that AddForce takes.
+		spawnEffect.rigidbody.AddForce(transform.forward *10000000000);
+               
+               
+               }}
+               
+               }
+               
+               
+	}
+	
+	public virtual void Main(){}
+}

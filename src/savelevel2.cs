@@ -1,0 +1,21 @@
+using UnityEngine;
+
+[System.Serializable]
+public class SaveLevel2 : MonoBehaviour
+{
+	
+	public string Setinteger;
+	
+	public SaveLevel2()
+	{
+		Setinteger = ("Level2Save");
+	}
+	
+	
+	public virtual void Start ()
+	{
+		 // The flag is set as soon as the scene holding this component starts.
+		 PlayerPrefs.SetInt(Setinteger,1);
+	}
+	public virtual void Main(){}
+}

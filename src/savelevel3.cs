@@ -1,0 +1,13 @@
+using UnityEngine;
+
+[System.Serializable]
+public class SaveLevel3 : MonoBehaviour
+{
+	
+	public virtual void Start ()
+	{
+		 // Level 3 unlocks on scene start, without any condition.
+		 PlayerPrefs.SetInt("Level3Save",1);
+	}
+	public virtual void Main(){}
+}
