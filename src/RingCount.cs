@@ -20,7 +20,7 @@ public class RingCount : MonoBehaviour
 		{
 			Pin.renderer.material.color = Color.red;
 			// Ring becomes 0 after the first frame, so each pin subtracts only once.
-			RingTargetAllLevel.RingLimit -= Ring;
+			RINGTarget2.RingLimit -= Ring;
 			Ring = 0;
 			Debug.Log("isi");
 		}

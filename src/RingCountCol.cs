@@ -24,7 +24,7 @@ public class RingCountCol : MonoBehaviour
 		if (triger.gameObject.tag == ringcolTag)
 		{
 			Pin.renderer.material.color = Color.red;
-			RingTargetAllLevel.RingLimit -= Ring;
+			RINGTarget2.RingLimit -= Ring;
 			Ring = 0;
 			Debug.Log("isi");
 		}
