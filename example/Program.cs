@@ -1,5 +1,6 @@
 // The host's part, as a Unity scene would hold it: builds the Menu from the real components with
-// some saved keys, runs a few seconds of frames and prints what the Menu shows.
+// some saved keys, runs a few seconds of frames and prints what the Menu shows, then clicks its
+// level-select button and runs frames until Level1 loads.
 using System;
 using UnityEngine;
 using UnityEngine.UI;
@@ -58,6 +59,28 @@ static class Program
 		foreach (var s in new[] { stars.star1, stars.star2, stars.star3, stars.star4, stars.star5 }) if (s.activeSelf) Console.Write(" " + s.name);
 		Console.WriteLine();
 		Console.WriteLine("  countdown: " + countdown.HelthGUI.text);
+		Console.WriteLine("  music playing: " + (bool)GameObject.Find("MusicMenu"));
+
+		var camera = Add<Camera>("Main Camera");
+		camera.tag = "MainCamera";
+		camera.transform.position = new Vector3(0, 0, -10);
+		var fade = Add<FADEOUT>("Fade");
+		fade.fadeTexture = new Texture2D();
+		fade.enabled = false;
+		var select = Add<LvSelect>("LevelSelect");
+		select.Obj = "Fade";
+		select.NoLevel = 3;
+		select.gameObject.AddComponent<Collider>().size = new Vector3(200, 80, 1);
+		select.transform.position = new Vector3(0, -300, 0);
+		Engine.mousePosition = new Vector3(Screen.width / 2, Screen.height / 2 - 300, 0);
+		Engine.Mouse(true);
+		Engine.Frame();
+		Engine.Mouse(false);
+		float waited = 0;
+		for (; Application.loadedLevelName != "Level1" && waited < 10; waited += 0.02f) Engine.Frame();
+		Console.WriteLine($"Clicked level select; after {waited:F1} s:");
+		Console.WriteLine("  loaded level: " + Application.loadedLevelName);
+		Console.WriteLine("  saved Lv: " + PlayerPrefs.GetInt("Lv"));
 		Console.WriteLine("  music playing: " + (bool)GameObject.Find("MusicMenu"));
 	}
 }

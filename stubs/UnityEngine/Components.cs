@@ -1,5 +1,7 @@
 // Stand-in for the Unity engine's built-in components, not the real UnityEngine: bodies,
-// colliders, renderers, sound, animation, GUI elements and cameras, as src/ calls them.
+// colliders, renderers, sound, animation, GUI elements and cameras, as src/ calls them. Nothing is
+// drawn or played; a camera's ScreenPointToRay is a plain view, one world unit a pixel from the
+// camera's position, centred on the screen, along its forward.
 using System.Collections.Generic;
 using System.Linq;
 
