@@ -444,7 +444,7 @@ public class InputJobs : EngineTest
 		Engine.Mouse(false);
 		Engine.Frame();
 		Assert.Equal(shoot.fireButton, shoot.guiTexture.texture);
-		Assert.True(force.rigidbody.velocity.z > 0);
+		Assert.True(force.transform.position.z > 0);
 	}
 
 	[Fact]
