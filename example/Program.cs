@@ -1,6 +1,8 @@
 // The host's part, as a Unity scene would hold it: builds the Menu from the real components with
 // some saved keys, runs a few seconds of frames and prints what the Menu shows, then clicks its
-// level-select button and runs frames until Level1 loads.
+// level-select button and runs frames until Level1 loads. There it builds the level: rings, pins
+// that count them, the ring target, and a water button whose force object pushes the rings up
+// onto the pins; it clicks the button until the level ends.
 using System;
 using UnityEngine;
 using UnityEngine.UI;
@@ -82,5 +84,63 @@ static class Program
 		Console.WriteLine("  loaded level: " + Application.loadedLevelName);
 		Console.WriteLine("  saved Lv: " + PlayerPrefs.GetInt("Lv"));
 		Console.WriteLine("  music playing: " + (bool)GameObject.Find("MusicMenu"));
+
+		var target = BuildLevel1();
+		int clicks = 0;
+		for (; RINGTarget2.RingLimit > 0 && clicks < 5; clicks++)
+		{
+			Engine.mousePosition = new Vector3(Screen.width / 2, Screen.height / 2 - 400, 0);
+			Engine.Mouse(true);
+			Engine.Frame();
+			Engine.Mouse(false);
+			Engine.Run(1);
+		}
+		Engine.Run(2.5f);
+		Console.WriteLine($"Level1 after {clicks} click(s) of the water button:");
+		Console.WriteLine("  rings left: " + target.HelthGUI.text);
+		Console.WriteLine("  level end shown: " + target.OBJ3.activeSelf);
+		Console.WriteLine("  LevelSave2: " + PlayerPrefs.GetInt("LevelSave2") + ", saved seconds (SecLv1): " + PlayerPrefs.GetInt("SecLv1"));
+	}
+
+	/// <summary>Three rings on the water, a pin above each, and a water button below.</summary>
+	static RINGTarget2 BuildLevel1()
+	{
+		var camera = Add<Camera>("Main Camera");
+		camera.tag = "MainCamera";
+		camera.transform.position = new Vector3(0, 0, -10);
+		var target = Add<RINGTarget2>("RingTarget");
+		target.HelthGUI = target.gameObject.AddComponent<GUIText>();
+		(target.OBJ, target.OBJ2, target.OBJ3) = (new GameObject("WinPanel"), new GameObject("Stars"), new GameObject("NextButton"));
+		foreach (var o in new[] { target.OBJ, target.OBJ2, target.OBJ3 }) o.SetActive(false);
+		(target.Setinteger, target.Savelv) = ("LevelSave2", "SecLv1");
+		for (int i = -1; i <= 1; i++)
+		{
+			var ring = new GameObject("Ring") { tag = "Ring" };
+			ring.transform.position = new Vector3(3 * i, 0, 0);
+			ring.AddComponent<Collider>();
+			ring.AddComponent<Rigidbody>().mass = 50;
+			var pin = new GameObject("Pin") { tag = "PIN" };
+			pin.AddComponent<Renderer>();
+			pin.transform.position = new Vector3(3 * i, 10, 0);
+			var count = new GameObject("PinCount").AddComponent<RingCount>();
+			count.Pin = pin;
+			count.transform.position = pin.transform.position;
+			count.gameObject.AddComponent<Collider>().isTrigger = true;
+		}
+		var force = Engine.Prefab("Force");
+		force.AddComponent<Collider>().size = new Vector3(10, 1, 1);
+		force.AddComponent<Rigidbody>().mass = 10;
+		force.AddComponent<A_Force3>();
+		var water = Add<SHoot>("WaterButton");
+		water.transform.position = new Vector3(0, -400, 0);
+		water.gameObject.AddComponent<Collider>().size = new Vector3(100, 100, 1);
+		water.gameObject.AddComponent<GUITexture>();
+		(water.fireButton, water.fireButton2) = (new Texture2D(), new Texture2D());
+		water.PrefabPeluru = Engine.Prefab("Bubble");
+		water.PrefabFORCE = force.transform;
+		water.Bublespawn = new GameObject("BubbleSpawn").transform;
+		water.FORCEspawn = new GameObject("ForceSpawn").transform;
+		water.FORCEspawn.position = new Vector3(0, 0, -5);
+		return target;
 	}
 }
