@@ -299,15 +299,21 @@ public class InputJobs : EngineTest
 		Assert.False(music);
 	}
 
+	/// <summary>Two clicks on a pause button: paused with its panel, then back as it was.</summary>
+	static void AssertPauseToggles(MonoBehaviour pause, GameObject panel, Text text, Button caseBtn)
+	{
+		Click(pause.gameObject);
+		Assert.Equal(("RESUME", 0f, true, false), (text.text, Time.timeScale, panel.activeSelf, caseBtn.interactable));
+		Click(pause.gameObject);
+		Assert.Equal(("PAUSE", 1f, false, true), (text.text, Time.timeScale, panel.activeSelf, caseBtn.interactable));
+	}
+
 	[Fact]
 	public void PauseTogglesTimeTextPanelAndCaseButton()
 	{
 		var pause = Add<Pause>();
 		(pause.Obj, pause.PauseText, pause.CaseBtn) = (Obj("Panel", false), Add<Text>(), Add<Button>());
-		Click(pause.gameObject);
-		Assert.Equal(("RESUME", 0f, true, false), (pause.PauseText.text, Time.timeScale, pause.Obj.activeSelf, pause.CaseBtn.interactable));
-		Click(pause.gameObject);
-		Assert.Equal(("PAUSE", 1f, false, true), (pause.PauseText.text, Time.timeScale, pause.Obj.activeSelf, pause.CaseBtn.interactable));
+		AssertPauseToggles(pause, pause.Obj, pause.PauseText, pause.CaseBtn);
 	}
 
 	[Fact]
@@ -315,10 +321,7 @@ public class InputJobs : EngineTest
 	{
 		var pause = Add<Pause2>();
 		(pause.Obj2, pause.PauseText, pause.CaseBtn) = (Obj("Panel", false), Add<Text>(), Add<Button>());
-		Click(pause.gameObject);
-		Assert.Equal(("RESUME", 0f, true, false), (pause.PauseText.text, Time.timeScale, pause.Obj2.activeSelf, pause.CaseBtn.interactable));
-		Click(pause.gameObject);
-		Assert.Equal(("PAUSE", 1f, false, true), (pause.PauseText.text, Time.timeScale, pause.Obj2.activeSelf, pause.CaseBtn.interactable));
+		AssertPauseToggles(pause, pause.Obj2, pause.PauseText, pause.CaseBtn);
 	}
 
 	[Fact]

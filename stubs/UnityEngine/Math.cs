@@ -10,7 +10,6 @@ namespace UnityEngine
 		public float x, y;
 		public Vector2(float x, float y) { this.x = x; this.y = y; }
 		public static Vector2 zero => new Vector2(0, 0);
-		public override string ToString() => $"({x:F1}, {y:F1})";
 	}
 
 	public struct Vector3
@@ -34,7 +33,6 @@ namespace UnityEngine
 		public static implicit operator Vector4(Vector3 v) => new Vector4(v.x, v.y, v.z, 0);
 		internal N.Vector3 Num => new N.Vector3(x, y, z);
 		internal static Vector3 From(N.Vector3 v) => new Vector3(v.X, v.Y, v.Z);
-		public override string ToString() => $"({x:F1}, {y:F1}, {z:F1})";
 	}
 
 	public struct Vector4
@@ -56,7 +54,6 @@ namespace UnityEngine
 		public static Quaternion Euler(Vector3 e) => From(N.Quaternion.CreateFromYawPitchRoll(e.y * Mathf.Deg2Rad, e.x * Mathf.Deg2Rad, e.z * Mathf.Deg2Rad));
 		public static Quaternion Inverse(Quaternion q) => From(N.Quaternion.Inverse(q.Q));
 		public static Quaternion Slerp(Quaternion a, Quaternion b, float t) => From(N.Quaternion.Slerp(a.Q, b.Q, Mathf.Clamp01(t)));
-		public static float Angle(Quaternion a, Quaternion b) => MathF.Acos(MathF.Min(1, MathF.Abs(N.Quaternion.Dot(a.Q, b.Q)))) * 2 * Mathf.Rad2Deg;
 		/// <summary>The rotation whose z axis is forward and whose y axis lies toward up.</summary>
 		public static Quaternion LookRotation(Vector3 forward)
 		{
@@ -136,7 +133,6 @@ namespace UnityEngine
 	{
 		public const float PI = MathF.PI;
 		public const float Deg2Rad = PI / 180;
-		public const float Rad2Deg = 180 / PI;
 		public static float Clamp01(float v) => v < 0 ? 0 : v > 1 ? 1 : v;
 		/// <summary>Halves go to the even number.</summary>
 		public static float Round(float v) => MathF.Round(v);
@@ -149,7 +145,6 @@ namespace UnityEngine
 		public Color(float r, float g, float b, float a = 1) { this.r = r; this.g = g; this.b = b; this.a = a; }
 		public static Color red => new Color(1, 0, 0);
 		public static Color white => new Color(1, 1, 1);
-		public override string ToString() => $"RGBA({r:F3}, {g:F3}, {b:F3}, {a:F3})";
 	}
 
 	public struct Rect
@@ -170,7 +165,6 @@ namespace UnityEngine
 	{
 		public Vector3 center, extents;
 		public Bounds(Vector3 center, Vector3 size) { this.center = center; extents = size / 2; }
-		public Vector3 size => extents * 2;
 		public Vector3 min => center - extents;
 		public Vector3 max => center + extents;
 		public bool Intersects(Bounds o) =>

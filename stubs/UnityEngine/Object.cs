@@ -71,7 +71,6 @@ namespace UnityEngine
 		public bool activeSelf { get; internal set; } = true;
 		public Transform transform { get; }
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name)
 		{
 			this.name = name;

@@ -45,7 +45,7 @@ namespace UnityEngine
 
 	public static class Physics
 	{
-		static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
+		internal static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
 
 		static List<Collider> Colliders() => Engine.objects.Where(o => o.live).SelectMany(o => o.components).OfType<Collider>().ToList();
 

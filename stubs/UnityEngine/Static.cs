@@ -8,7 +8,7 @@ namespace UnityEngine
 {
 	public static class Time
 	{
-		/// <summary>The frame's length times timeScale; the fixed step inside FixedUpdate.</summary>
+		/// <summary>The frame's length times timeScale.</summary>
 		public static float deltaTime { get; internal set; }
 		public static float time => (float)Engine.clock;
 		public static float timeScale = 1;
