@@ -17,15 +17,19 @@ public abstract class EngineTest
 		return go;
 	}
 
+	/// <summary>A main camera at z -10 looking along +z, unless the scene has one.</summary>
+	protected static void MainCamera()
+	{
+		if (Camera.main) return;
+		var cam = Add<Camera>("Main Camera");
+		cam.tag = "MainCamera";
+		cam.transform.position = new Vector3(0, 0, -10);
+	}
+
 	/// <summary>Presses the left button over the object through the main camera, and releases it a frame later.</summary>
 	protected static void Click(GameObject target, bool release = true)
 	{
-		if (!Camera.main)
-		{
-			var cam = Add<Camera>("Main Camera");
-			cam.tag = "MainCamera";
-			cam.transform.position = new Vector3(0, 0, -10);
-		}
+		MainCamera();
 		if (!target.collider) target.AddComponent<Collider>();
 		Engine.mousePosition = new Vector3(target.transform.position.x + Screen.width / 2f, target.transform.position.y + Screen.height / 2f, 0);
 		Engine.Mouse(true);

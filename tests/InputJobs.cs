@@ -224,9 +224,7 @@ public class InputJobs : EngineTest
 		var target = Obj(name);
 		target.AddComponent<Collider>();
 		target.transform.position = new Vector3(0, 0, distance - 10.5f);
-		var cam = Add<Camera>("Main Camera");
-		cam.tag = "MainCamera";
-		cam.transform.position = new Vector3(0, 0, -10);
+		MainCamera();
 		Engine.mousePosition = new Vector3(Screen.width / 2f, Screen.height / 2f, 0);
 		return target;
 	}
