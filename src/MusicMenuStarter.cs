@@ -13,11 +13,11 @@ public class MusicMenuStarter : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Throws if no active object named Music1 is in the scene.
+	/// Activates each object named Music1, inactive ones too.
 	/// </summary>
 	public virtual void Awake()
 	{
-		GameObject.Find(Music1).SetActive(true);
+		foreach (GameObject o in Resources.FindObjectsOfTypeAll(typeof(GameObject))) if (o.name == Music1) o.SetActive(true);
 	}
 
 	public virtual void Main()

@@ -18,7 +18,7 @@ public class PlayerHealth : MonoBehaviour {
 	public GameObject hitFX;
 	public GameObject GetHealthFx;
 	public virtual void  Start (){
-		
+		Hit = 5;
         // On legacy Animation a higher layer wins, so the death clip at layer 5 overrides the hit
         // clip at layer 4.
         PlayerOBJ.animation[DeathAnim].layer = 5;
@@ -47,7 +47,7 @@ public virtual 	IEnumerator    OnTriggerEnter (Collider Blast ){
 		
 		
 		 // This check runs after the 0.5 s wait when the collider also has the EnemyHit tag.
-		 if(Blast.gameObject.tag == "AID" )AddHealth(); 
+		 if(Blast.gameObject.tag == "AID" )StartCoroutine(AddHealth()); 
 	}
 	
 	
@@ -61,8 +61,7 @@ public virtual 	IEnumerator    OnTriggerEnter (Collider Blast ){
 	// frame, so Death runs once per drop.
 	if (!(CurrentHealth >= 0))
 	{
-	// Hit is static, so zeroing it stops damage for every PlayerHealth and keeps it 0 after scene
-	// loads.
+	// Hit is static, so zeroing it stops damage for every PlayerHealth until one starts again.
 	Hit = 0;
 	CurrentHealth = 0;
 	Death();
@@ -84,12 +83,12 @@ public virtual 	IEnumerator    OnTriggerEnter (Collider Blast ){
 		audio.PlayOneShot(DieSound);
 	
 	}
-	public virtual void  AddHealth (){
+	public virtual IEnumerator  AddHealth (){
 	
 	// At 100 or more no health is added.
 	if (!(CurrentHealth >= 100))
 	{
-	CurrentHealth = CurrentHealth + 50;
+	CurrentHealth = Mathf.Min(CurrentHealth + 50, 100);
 	
 	}
 	else
@@ -99,7 +98,7 @@ public virtual 	IEnumerator    OnTriggerEnter (Collider Blast ){
 	
 	}
 	GetHealthFx.SetActive(true);
-	new WaitForSeconds(2);
+	yield return new WaitForSeconds(2);
 	GetHealthFx.SetActive(false);
 	
 	}

@@ -14,8 +14,7 @@ public class ShooTrowgranat : MonoBehaviour
 	public int proyectilevelocity;
 	
 	
-	public virtual void FixedUpdate (){
-	// Polling button-down inside FixedUpdate can miss presses on frames that have no physics step.
+	public virtual void Update (){
 	if (Input.GetButtonDown("Fire2"))
 		{
 			GameObject cloneBullet = (GameObject)Instantiate ( shellPrefab,transform.position, transform.rotation );
@@ -26,7 +25,7 @@ public class ShooTrowgranat : MonoBehaviour
 		}
 		else 
 			{
-				// Whenever the button is not pressed, an idle clip is queued on each physics step.
+				// Whenever the button is not pressed, an idle clip is queued on each frame.
 				anim.animation.CrossFadeQueued(DiamAnim);
 			}
 	}

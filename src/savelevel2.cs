@@ -8,7 +8,7 @@ public class SaveLevel2 : MonoBehaviour
 	
 	public SaveLevel2()
 	{
-		Setinteger = ("Level2Save");
+		Setinteger = ("LevelSave2");
 	}
 	
 	

@@ -7,7 +7,7 @@ public class SaveLevel3 : MonoBehaviour
 	public virtual void Start ()
 	{
 		 // Level 3 unlocks on scene start, without any condition.
-		 PlayerPrefs.SetInt("Level3Save",1);
+		 PlayerPrefs.SetInt("LevelSave3",1);
 	}
 	public virtual void Main(){}
 }

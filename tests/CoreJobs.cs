@@ -16,7 +16,7 @@ public class CoreJobs : EngineTest
 	[Fact]
 	public void MenuMusicStaysOnAndAGameSceneStopsIt()
 	{
-		var music = Obj("MusicMenu");
+		var music = Obj("MusicMenu", false);
 		Add<MusicMenuStarter>();
 		Engine.Frame();
 		Assert.True(music.activeSelf);
@@ -62,11 +62,11 @@ public class CoreJobs : EngineTest
 		Add<SaveLevel2>();
 		Add<SaveLevel3>();
 		Engine.Frame();
-		Assert.Equal(1, PlayerPrefs.GetInt("Level2Save"));
-		Assert.Equal(1, PlayerPrefs.GetInt("Level3Save"));
+		Assert.Equal(1, PlayerPrefs.GetInt("LevelSave2"));
+		Assert.Equal(1, PlayerPrefs.GetInt("LevelSave3"));
 		Add<Resset>();
 		Engine.Frame();
-		Assert.Equal(0, PlayerPrefs.GetInt("Level2Save"));
+		Assert.Equal(0, PlayerPrefs.GetInt("LevelSave2"));
 	}
 
 	[Fact]

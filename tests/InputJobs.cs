@@ -502,7 +502,7 @@ public class InputJobs : EngineTest
 		Engine.Frame();
 		Assert.Equal("Trow", Assert.Single(thrower.anim.animation.queued));
 		Engine.buttonsDown.Add("Fire2");
-		Engine.Frame();
+		Engine.Frame(0.01f);
 		var shell = GameObject.Find("Shell(Clone)").GetComponentInChildren<Rigidbody>();
 		Assert.Equal(20, shell.velocity.x, 3);
 		Assert.Equal("Trow", thrower.anim.animation.playing);

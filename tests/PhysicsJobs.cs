@@ -177,7 +177,6 @@ public class PhysicsJobs : EngineTest
 
 	static PlayerHealth Player()
 	{
-		PlayerHealth.Hit = 5;
 		var health = Box("Player", trigger: true).AddComponent<PlayerHealth>();
 		health.gameObject.AddComponent<AudioSource>();
 		(health.Script, health.Script2) = ("TiltMover", "TouchDragMover");
@@ -199,15 +198,15 @@ public class PhysicsJobs : EngineTest
 	}
 
 	[Fact]
-	public void AidHealsBy50BelowAHundred()
+	public void AidHealsUpToAHundredWithATwoSecondGlow()
 	{
 		var health = Player();
 		health.CurrentHealth = 99;
 		Box("AID");
 		Engine.Frame();
-		Assert.Equal(149, health.CurrentHealth);
-		health.AddHealth();
-		Assert.Equal(149, health.CurrentHealth);
+		Assert.Equal((100f, true), (health.CurrentHealth, health.GetHealthFx.activeSelf));
+		Engine.Run(2.1f);
+		Assert.False(health.GetHealthFx.activeSelf);
 	}
 
 	[Fact]
@@ -218,6 +217,10 @@ public class PhysicsJobs : EngineTest
 		Engine.Run(0.1f);
 		Assert.Equal((0f, 0, "Die", 1), (health.CurrentHealth, PlayerHealth.Hit, health.PlayerOBJ.animation.playing, health.audio.played.Count));
 		Assert.False(health.GetComponent<TiltMover>().enabled || health.GetComponent<TouchDragMover>().enabled);
+		Engine.Reset();
+		Player();
+		Engine.Frame();
+		Assert.Equal(5, PlayerHealth.Hit);
 	}
 
 	[Fact]

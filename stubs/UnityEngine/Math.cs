@@ -134,6 +134,7 @@ namespace UnityEngine
 		public const float PI = MathF.PI;
 		public const float Deg2Rad = PI / 180;
 		public static float Clamp01(float v) => v < 0 ? 0 : v > 1 ? 1 : v;
+		public static float Min(float a, float b) => MathF.Min(a, b);
 		/// <summary>Halves go to the even number.</summary>
 		public static float Round(float v) => MathF.Round(v);
 		public static float Sign(float v) => v >= 0 ? 1 : -1;

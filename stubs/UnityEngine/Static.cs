@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's static services, not the real UnityEngine: time, screen,
-// levels, saved keys, log, input and immediate-mode GUI, as src/ calls them.
+// levels, saved keys, loaded objects, log, input and immediate-mode GUI, as src/ calls them.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -41,6 +41,13 @@ namespace UnityEngine
 		public static bool HasKey(string key) => keys.ContainsKey(key);
 		public static void DeleteKey(string key) => keys.Remove(key);
 		public static void DeleteAll() => keys.Clear();
+	}
+
+	public static class Resources
+	{
+		/// <summary>The loaded objects of a type, inactive ones too.</summary>
+		public static Object[] FindObjectsOfTypeAll(Type type) =>
+			Engine.objects.SelectMany(o => o.components.Prepend<Object>(o)).Where(type.IsInstanceOfType).ToArray();
 	}
 
 	public static class Debug
