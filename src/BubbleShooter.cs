@@ -28,11 +28,10 @@ public class BubbleShooter : MonoBehaviour
 	{
 		OBJ.animation.Play(Anim);
 		// The projectile itself gets no force here.
-		UnityEngine.GameObject bubble = (UnityEngine.GameObject)Instantiate(PrefabPeluru, Bublespawn.transform.position, Quaternion.identity);
-		Transform transform = (Transform)Instantiate(PrefabFORCE, FORCEspawn.transform.position, Quaternion.identity);
-		// The cast reads this object's transform, since the local named transform hides it; 10000
-		// is one push along its forward axis.
-		transform.rigidbody.AddForce(((Component)this).transform.forward * 10000);
+		Instantiate(PrefabPeluru, Bublespawn.transform.position, Quaternion.identity);
+		Transform spawnEffect = (Transform)Instantiate(PrefabFORCE, FORCEspawn.transform.position, Quaternion.identity);
+		// 10000 is one push along this object's forward axis.
+		spawnEffect.rigidbody.AddForce(transform.forward * 10000);
 	}
 
 	public virtual void Main()

@@ -16,7 +16,6 @@ public class LevelButton2 : MonoBehaviour {
 
 		if (Physics.Raycast (ray, out hit, 10000))
 		{
-			Transform objectHit = hit.transform;
 			// Do something with the object that was hit by the raycast.
 			if (hit.collider.name == ButtonLv)
 				Application.LoadLevel(levelToLoad);

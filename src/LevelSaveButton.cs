@@ -28,7 +28,6 @@ public class LevelSaveButton : MonoBehaviour {
 
 		if (Physics.Raycast (ray, out hit, 200))
 		{
-			Transform objectHit = hit.transform;
 			// Do something with the object that was hit by the raycast.
 			if (hit.collider.name == ButtonLv)
 				Application.LoadLevel(levelToLoad);

@@ -25,9 +25,8 @@ public class SHoot : MonoBehaviour
 	}
 	public virtual void OnMouseDown ()
 	{
-		GameObject instance;
 		// The projectile is spawned but never launched; only the effect object gets a force.
-		instance = (GameObject)Instantiate(PrefabPeluru,Bublespawn.transform.position, Quaternion.identity); 
+		Instantiate(PrefabPeluru,Bublespawn.transform.position, Quaternion.identity); 
 		
 		Transform spawnEffect;
 		spawnEffect = (Transform)Instantiate(PrefabFORCE,FORCEspawn.transform.position, Quaternion.identity);

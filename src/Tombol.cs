@@ -26,13 +26,10 @@ public class Tombol : MonoBehaviour
                if (hit.collider.tag==OBJname)
                {
 		
-		GameObject instance;
-		instance = (GameObject)Instantiate(PrefabPeluru,Bublespawn.transform.position, Quaternion.identity); 
+		Instantiate(PrefabPeluru,Bublespawn.transform.position, Quaternion.identity); 
 		
 		Transform spawnEffect;
 		spawnEffect = (Transform)Instantiate(PrefabFORCE,FORCEspawn.transform.position, Quaternion.identity);
-		// The force multiplier is a double literal, so the product becomes a double, which does
-		// not convert implicitly to the float vector that AddForce takes.
 		spawnEffect.rigidbody.AddForce(transform.forward *10000000000);
                
                
