@@ -27,17 +27,15 @@ public class TurretController : MonoBehaviour
 
     public virtual void Update()
     {
-        if ((bool)LookAtTArget)
+        if (LookAtTArget)
         {
-            Quaternion quaternion = Quaternion.LookRotation(LookAtTArget.position - transform.position);
+            Quaternion lookRotation = Quaternion.LookRotation(LookAtTArget.position - transform.position);
             // damp 6 at 60 fps turns 0.1 of the remaining angle per frame.
-            transform.rotation = Quaternion.Slerp(transform.rotation, quaternion, Time.deltaTime * damp);
+            transform.rotation = Quaternion.Slerp(transform.rotation, lookRotation, Time.deltaTime * damp);
             // enable shooter
             int now = (int)Time.time;
-            int bullet;
             // Seconds divisible by 3 don't fire: 1 and 2 fire, 3 skips.
-            bullet = now % 3;
-            if (bullet != 0)
+            if (now % 3 != 0)
             {
                 Shoot(now);
             }
